@@ -383,9 +383,9 @@ namespace SollaDex
             {
                 foreach (DataRow row in section_columns.Rows)
                 {
-                    // Only columns of type TYPE1 count toward the space available for series
+                    // Only columns of type GenaricCharacter count toward the space available for series
                     // characters.
-                    if (Convert.ToInt32(row["charactertypeid"]).Equals((int)CharType.TYPE1))
+                    if (Convert.ToInt32(row["charactertypeid"]).Equals((int)Enum_CharacterType.GenaricCharacter))
                     {
                         this.columnCount++;
                     }
@@ -454,13 +454,13 @@ namespace SollaDex
                 }
                 pbData.Value++;
             }
-            // Values go to Section0, or to Section1 when the first section has the PAIR effect.
+            // Values go to Section0, or to Section1 when the first section has the MirrorCharacter effect.
             // Other sections keep the default text copied above.
             string targetSection = "Section0";
             IList<LabelSectionEntity> labelSections = Master.Label_SectionList;
             if (labelSections.Count > 0)
             {
-                if (labelSections[0].SectionEffectID.Equals((int)TextEffect.PAIR))
+                if (labelSections[0].SectionEffectID.Equals((int)Enum_SectionEffect.MirrorCharacter))
                 {
                     targetSection = "Section1";
                 }

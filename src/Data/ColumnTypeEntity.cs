@@ -1,0 +1,7 @@
+namespace SollaDex.Data
+{
+    public class ColumnTypeEntity
+    {
+        public int MinContentWidth { get; set; }
+    }
+}

@@ -47,6 +47,24 @@ namespace SollaDex
             }
         }
 
+        private void btnPrevious_Click(object sender, EventArgs e)
+        {
+            if (Master.pageIndex > 0)
+            {
+                Master.pageIndex--;
+                this.FillAllSections();
+            }
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            if (Master.pageIndex < Utlities.GetPageCount() - 1)
+            {
+                Master.pageIndex++;
+                this.FillAllSections();
+            }
+        }
+
         /// <summary>
         /// The defaults of the Section_Columns row that the filter selects.
         /// </summary>
@@ -66,6 +84,8 @@ namespace SollaDex
 
         private IContainer components = null;
         private Panel pnlPreview;
+        private Button btnPrevious;
+        private Button btnNext;
 
         protected override void Dispose(bool disposing)
         {
@@ -79,6 +99,8 @@ namespace SollaDex
         private void InitializeComponent()
         {
             this.pnlPreview = new Panel();
+            this.btnPrevious = new Button();
+            this.btnNext = new Button();
             this.SuspendLayout();
             // 
             // pnlPreview
@@ -88,12 +110,34 @@ namespace SollaDex
             this.pnlPreview.Size = new Size(365, 275);
             this.pnlPreview.TabIndex = 0;
             // 
+            // btnPrevious
+            // 
+            this.btnPrevious.Location = new Point(12, 302);
+            this.btnPrevious.Name = "btnPrevious";
+            this.btnPrevious.Size = new Size(75, 23);
+            this.btnPrevious.TabIndex = 1;
+            this.btnPrevious.Text = "< Previous";
+            this.btnPrevious.UseVisualStyleBackColor = true;
+            this.btnPrevious.Click += new EventHandler(this.btnPrevious_Click);
+            // 
+            // btnNext
+            // 
+            this.btnNext.Location = new Point(93, 302);
+            this.btnNext.Name = "btnNext";
+            this.btnNext.Size = new Size(75, 23);
+            this.btnNext.TabIndex = 2;
+            this.btnNext.Text = "Next >";
+            this.btnNext.UseVisualStyleBackColor = true;
+            this.btnNext.Click += new EventHandler(this.btnNext_Click);
+            // 
             // frmLabels
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new Size(400, 340);
+            this.Controls.Add(this.btnNext);
+            this.Controls.Add(this.btnPrevious);
             this.Controls.Add(this.pnlPreview);
             this.Name = "frmLabels";
             this.Text = "Labels";

@@ -169,6 +169,8 @@ namespace SollaDex
                     {
                         (main.MdiChildren[0] as frmLabels).FillAllSections(); // ReFill all sections in frmLabels
                     }
+                    // Mono ignores Close on a disabled form.
+                    this.Enabled = true;
                     Close();
                 }
             }
@@ -791,7 +793,7 @@ namespace SollaDex
             this.txtPC8.Size = new Size(15, 20);
             this.txtPC8.TabIndex = 56;
             this.txtPC8.Text = "0";
-            this.txtPC8.TextChanged += new EventHandler(this.txtMinCharacters_TextChanged);
+            this.txtPC8.TextChanged += new EventHandler(this.txtStepAmount_TextChanged);
             this.txtPC8.KeyPress += new KeyPressEventHandler(this.txtPC1_KeyPress);
             // 
             // txtPC1
@@ -803,7 +805,7 @@ namespace SollaDex
             this.txtPC1.Size = new Size(15, 20);
             this.txtPC1.TabIndex = 28;
             this.txtPC1.Text = "0";
-            this.txtPC1.TextChanged += new EventHandler(this.txtMinCharacters_TextChanged);
+            this.txtPC1.TextChanged += new EventHandler(this.txtStepAmount_TextChanged);
             this.txtPC1.KeyPress += new KeyPressEventHandler(this.txtPC1_KeyPress);
             // 
             // txtPC2
@@ -815,7 +817,7 @@ namespace SollaDex
             this.txtPC2.Size = new Size(15, 20);
             this.txtPC2.TabIndex = 32;
             this.txtPC2.Text = "0";
-            this.txtPC2.TextChanged += new EventHandler(this.txtMinCharacters_TextChanged);
+            this.txtPC2.TextChanged += new EventHandler(this.txtStepAmount_TextChanged);
             this.txtPC2.KeyPress += new KeyPressEventHandler(this.txtPC1_KeyPress);
             // 
             // txtPC7
@@ -827,7 +829,7 @@ namespace SollaDex
             this.txtPC7.Size = new Size(15, 20);
             this.txtPC7.TabIndex = 52;
             this.txtPC7.Text = "0";
-            this.txtPC7.TextChanged += new EventHandler(this.txtMinCharacters_TextChanged);
+            this.txtPC7.TextChanged += new EventHandler(this.txtStepAmount_TextChanged);
             this.txtPC7.KeyPress += new KeyPressEventHandler(this.txtPC1_KeyPress);
             // 
             // txtPC3
@@ -839,7 +841,7 @@ namespace SollaDex
             this.txtPC3.Size = new Size(15, 20);
             this.txtPC3.TabIndex = 36;
             this.txtPC3.Text = "0";
-            this.txtPC3.TextChanged += new EventHandler(this.txtMinCharacters_TextChanged);
+            this.txtPC3.TextChanged += new EventHandler(this.txtStepAmount_TextChanged);
             this.txtPC3.KeyPress += new KeyPressEventHandler(this.txtPC1_KeyPress);
             // 
             // txtPC6
@@ -851,7 +853,7 @@ namespace SollaDex
             this.txtPC6.Size = new Size(15, 20);
             this.txtPC6.TabIndex = 48;
             this.txtPC6.Text = "0";
-            this.txtPC6.TextChanged += new EventHandler(this.txtMinCharacters_TextChanged);
+            this.txtPC6.TextChanged += new EventHandler(this.txtStepAmount_TextChanged);
             this.txtPC6.KeyPress += new KeyPressEventHandler(this.txtPC1_KeyPress);
             // 
             // txtPC4
@@ -863,7 +865,7 @@ namespace SollaDex
             this.txtPC4.Size = new Size(15, 20);
             this.txtPC4.TabIndex = 40;
             this.txtPC4.Text = "0";
-            this.txtPC4.TextChanged += new EventHandler(this.txtMinCharacters_TextChanged);
+            this.txtPC4.TextChanged += new EventHandler(this.txtStepAmount_TextChanged);
             this.txtPC4.KeyPress += new KeyPressEventHandler(this.txtPC1_KeyPress);
             // 
             // txtPC5
@@ -875,7 +877,7 @@ namespace SollaDex
             this.txtPC5.Size = new Size(15, 20);
             this.txtPC5.TabIndex = 44;
             this.txtPC5.Text = "0";
-            this.txtPC5.TextChanged += new EventHandler(this.txtMinCharacters_TextChanged);
+            this.txtPC5.TextChanged += new EventHandler(this.txtStepAmount_TextChanged);
             this.txtPC5.KeyPress += new KeyPressEventHandler(this.txtPC1_KeyPress);
             // 
             // label7

@@ -40,6 +40,7 @@ namespace SollaDex.BLL
             {
                 Label_Data.Columns.Add(column, typeof(string));
             }
+            Label_Data.PrimaryKey = new DataColumn[] { Label_Data.Columns["LabelIndex"], Label_Data.Columns["SectionID"], Label_Data.Columns["ColumnIndex"] };
             for (int i = 0; i < Utlities.PAGE_SIZE; i++)
             {
                 foreach (DataRow column in Section_Columns.Rows)

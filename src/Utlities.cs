@@ -1213,9 +1213,10 @@ namespace SollaDex
             double widthInX = cosWidth + sinHeight;
             double heightInY = sinWidth + cosHeight;
 
-            // Calculate width and height of rotated rectangle as integers
-            int correctWidthX = (int)Math.Ceiling(widthInX);
-            int correctHeightY = (int)Math.Ceiling(heightInY);
+            // Calculate width and height of rotated rectangle as integers. Rounding first keeps
+            // the residue of cos 90 and sin 180 from adding a pixel.
+            int correctWidthX = (int)Math.Ceiling(Math.Round(widthInX, 6));
+            int correctHeightY = (int)Math.Ceiling(Math.Round(heightInY, 6));
 
             // Create rotated rectangle object
             Bitmap rotatedImage = new Bitmap(correctWidthX, correctHeightY);

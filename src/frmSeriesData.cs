@@ -123,8 +123,7 @@ namespace SollaDex
                 {
                     // error character exceded
                     this.epMessage.SetError(this.txtMinPadCharacters, MessageManager.SERIESDATA_CHARACTERS_EXCEDED);
-                    // Leaves validate false, so btnOK_Click skips the whole save until another
-                    // handler sets it back to true.
+                    // Leaves validate false; btnOK_Click checks again through ValidateInput.
                     this.validate = false;
                 }
                 else
@@ -156,6 +155,9 @@ namespace SollaDex
             // The form is disabled during the save so clicks cannot start a second run. It is
             // enabled again on every path, even after a failed check.
             this.Enabled = false;
+            // The Leave handler sets validate true when the box it leaves is fine, so every box
+            // is checked again here.
+            this.ValidateNumbers();
             if (this.validate)
             {
                 this.ValidateInput();

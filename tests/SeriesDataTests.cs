@@ -101,6 +101,8 @@ namespace SollaDex.Tests
         [InlineData("3", "1", "8", "20", "txtStartAt", MessageManager.SERIESDATA_STARTAT_GREATER)]
         [InlineData("3", "4", "10", "8", "txtStepAmount", MessageManager.SERIESDATA_STEPAMOUNT_GREATER)]
         [InlineData("8", "1", "500", "1", "txtMinPadCharacters", MessageManager.SERIESDATA_CHARACTERS_EXCEDED)]
+        [InlineData("3", "", "500", "1", "txtStepAmount", MessageManager.SERIESDATA_STEPAMOUNT_REQUIRED)]
+        [InlineData("3", "0", "500", "1", "txtStepAmount", MessageManager.SERIESDATA_STEPAMOUNT_REQUIRED)]
         public void RefusedInputMarksItsBoxAndSavesNothing(string characters, string step, string end, string start, string box, string message)
         {
             this.Type("txtMinCharacters", characters);

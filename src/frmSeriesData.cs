@@ -214,9 +214,9 @@ namespace SollaDex
 
         private void EnablePaddingCharacters()
         {
-            // Assumes minPadCharacters is at most the 8 panel children. The disabled boxes are
-            // reset to "0".
-            for (int i = 0; i < this.minPadCharacters; i++)
+            // A pad count of 9 passes the check with 0 digits, so only the 8 panel children are
+            // enabled. The disabled boxes are reset to "0".
+            for (int i = 0; i < this.minPadCharacters && i < this.pnlPadCharacters.Controls.Count; i++)
             {
                 this.pnlPadCharacters.Controls[i].Enabled = true;
             }
@@ -263,10 +263,11 @@ namespace SollaDex
                 if (this.padding)
                 {
                     this.minPadCharacters = Convert.ToInt32(this.txtMinPadCharacters.Text);
-                    for (int i = 0; i < this.minPadCharacters; i++)
+                    // A refused pad count of 9 is cut to the 8 boxes here; btnOK_Click refuses it.
+                    for (int i = 0; i < this.minPadCharacters && i < this.pnlPadCharacters.Controls.Count; i++)
                     {
                         string s = this.pnlPadCharacters.Controls[i].Text;
-                        // An empty pad box stands as a space, so the pad length always equals
+                        // An empty pad box stands as a space, so up to 8 the pad length equals
                         // minPadCharacters.
                         this.padList += (s.Equals(string.Empty)) ? " " : s;
                     }

@@ -119,6 +119,20 @@ namespace SollaDex.Tests
         }
 
         [Fact]
+        public void PadCountOfNineWithNoDigitsIsRefusedAtOk()
+        {
+            this.Type("txtMinCharacters", "0");
+            this.Type("txtMinPadCharacters", "9");
+            this.Type("txtMinCharacters", "1");
+            this.Type("txtStepAmount", "1");
+            this.Click(this.dialog, "btnOK");
+
+            ErrorProvider errors = (ErrorProvider)typeof(frmSeriesData).GetField("epMessage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.dialog);
+            Assert.Equal(MessageManager.SERIESDATA_CHARACTERS_EXCEDED, errors.GetError(this.Find(this.dialog, "txtMinPadCharacters")));
+            Assert.Null(Master.SeriesData);
+        }
+
+        [Fact]
         public void NextAndPreviousPageThroughTheSeries()
         {
             this.TypeSeries("2", "1", "1", "12", "B");

@@ -858,6 +858,8 @@ namespace SollaDex
 
             Brush brush = new SolidBrush(Color.White);
             g.FillRectangle(brush, (float)(rectangle.X + rectangle.Width / 2 - width / 2), top, width, height);
+            p.Dispose();
+            brush.Dispose();
 
         }
         public static void DrawBorder(Graphics g, Rectangle rectangle, int width)
@@ -874,6 +876,8 @@ namespace SollaDex
             Rectangle epr1 = new Rectangle(rectangle.X + rectangle.Width - width, rectangle.Y, width, rectangle.Height);
             g.DrawRectangle(p, epr1);
             g.FillRectangle(brush, epr1);
+            p.Dispose();
+            brush.Dispose();
 
 
         }
@@ -883,6 +887,7 @@ namespace SollaDex
             // The line spans the configured first section width, starting at the page's left
             // offset, at the top of r.
             g.DrawLine(pen, PageSetup.LeftOffset, r.Y, PageSetup.LeftOffset + GetFirstSectionWidth(), r.Y);
+            pen.Dispose();
         }
         public static void FillRectangle(Graphics g, Rectangle r, Color color, bool stripped, int angle)
         {
@@ -905,6 +910,7 @@ namespace SollaDex
                 {
                     hatch = System.Drawing.Drawing2D.HatchStyle.BackwardDiagonal;
                 }
+                brush.Dispose();
                 brush = new System.Drawing.Drawing2D.HatchBrush(hatch, stripedcolor, color);                 
             }
 
@@ -916,6 +922,8 @@ namespace SollaDex
             {
                 g.DrawRectangle(p, r);
             }            
+            brush.Dispose();
+            p.Dispose();
         }    
         
         public static void FillRectangle(Graphics g, Rectangle r, Color color)
@@ -927,6 +935,8 @@ namespace SollaDex
             {
                 g.DrawRectangle(p, r);
             }
+            brush.Dispose();
+            p.Dispose();
         }
 
         public static void PrintCharacter(Graphics g, Color color, Rectangle r, Font f, string str, StringAlignment alignment)
@@ -953,10 +963,13 @@ namespace SollaDex
             
             // This is drawn twice: first in the condensed font in the section colour, then in the
             // given font in black at the same point.
-            g.DrawString(str, fotomac, new SolidBrush(color), x, y, sf);
+            Brush brush = new SolidBrush(color);
+            g.DrawString(str, fotomac, brush, x, y, sf);
 
             
-            g.DrawString(str, f, new SolidBrush(Color.Black), x, y, sf);
+            g.DrawString(str, f, Brushes.Black, x, y, sf);
+            fotomac.Dispose();
+            brush.Dispose();
                     
             g.Restore(state);        
         }
@@ -1064,8 +1077,11 @@ namespace SollaDex
             // The colour pass in the condensed face is drawn first, and the black pass in the
             // given font is overprinted on top. The order of the two calls decides which one is
             // visible.
-            g.DrawString(str, fotomac, new SolidBrush(color), 0, 0);
-            g.DrawString(str, f, new SolidBrush(Color.Black), 0, 0);
+            Brush brush = new SolidBrush(color);
+            g.DrawString(str, fotomac, brush, 0, 0);
+            g.DrawString(str, f, Brushes.Black, 0, 0);
+            fotomac.Dispose();
+            brush.Dispose();
             g.Restore(state);
 
         }
@@ -1157,8 +1173,11 @@ namespace SollaDex
             // The colour pass comes first and the black pass is drawn over it. The y offset moves
             // the text down by half the rectangle height less half the text height, measured in
             // the rotated space.
-            g.DrawString(str, fotomac, new SolidBrush(color), 0, (r.Height / 2 - (int)h.Height/2), sf);
-            g.DrawString(str, f, new SolidBrush(Color.Black), 0, (r.Height / 2 - (int)h.Height/2), sf);
+            Brush brush = new SolidBrush(color);
+            g.DrawString(str, fotomac, brush, 0, (r.Height / 2 - (int)h.Height/2), sf);
+            g.DrawString(str, f, Brushes.Black, 0, (r.Height / 2 - (int)h.Height/2), sf);
+            fotomac.Dispose();
+            brush.Dispose();
             g.Restore(state);               
         }
         /// <summary>
@@ -1350,6 +1369,8 @@ namespace SollaDex
             Graphics g = Graphics.FromImage(output);
             g.DrawImage(resizedImage, destination, destination.X, destination.Y, destination.Width,
             destination.Height, GraphicsUnit.Pixel, cimgattr);
+            g.Dispose();
+            cimgattr.Dispose();
             return output;
         }
 

@@ -137,50 +137,50 @@ namespace SollaDex
 
                 foreach (LabelSectionEntity sectionEntity in sectionList)
                 {
-                    Label panel = new System.Windows.Forms.Label();
-                    panel.Name = "Section" + sectionIndex;
+                    Label sectionLabel = new System.Windows.Forms.Label();
+                    sectionLabel.Name = "Section" + sectionIndex;
                     // Every preview dimension is half of the template dimension. Integer division
                     // drops odd remainders.
-                    panel.Width = sectionEntity.Width / 2;
-                    panel.Height = template.Height / 2;
-                    SetLabelCommonProperties(panel, borderStyle);
+                    sectionLabel.Width = sectionEntity.Width / 2;
+                    sectionLabel.Height = template.Height / 2;
+                    SetLabelCommonProperties(sectionLabel, borderStyle);
 
                     // secLeft accumulates the padding before this section. For example, with
                     // padding 10 the third section (index 2) is shifted 2*10/2=10.
                     secLeft = sectionIndex * template.HorizantalPadding/2;
 
-                    panel.Left = columnLeft + secLeft;
-                    columnLeft += panel.Width;
+                    sectionLabel.Left = columnLeft + secLeft;
+                    columnLeft += sectionLabel.Width;
 
                     switch (sectionEntity.SectionEffectID)
                     {
                         case (int)Enum_SectionEffect.Blank:
-                            panel.BackColor = Color.White;                         
+                            sectionLabel.BackColor = Color.White;                         
                             break;
                         case (int)Enum_SectionEffect.MirrorCharacter:
-                            panel.ContextMenuStrip = cmsMenu;                                                        
+                            sectionLabel.ContextMenuStrip = cmsMenu;                                                        
                             System.Windows.Forms.Label mirrorLabel = new System.Windows.Forms.Label();
                             SetLabelCommonProperties(mirrorLabel, borderStyle);
-                            LoadLabelMirrorSection(panel, mirrorLabel, cmsMenu, false);
+                            LoadLabelMirrorSection(sectionLabel, mirrorLabel, cmsMenu, false);
                             // The "Mirror" prefix is applied after the mirror label has copied the
                             // original name, so only the main label carries the prefix.
-                            panel.Name = "Mirror" + panel.Name;
+                            sectionLabel.Name = "Mirror" + sectionLabel.Name;
                             groupPanel.Controls.Add(mirrorLabel);
                             break;
                         case (int)Enum_SectionEffect.MirrorText:
-                            panel.ContextMenuStrip = cmsMenu;                           
-                            MirrorLabel mirrorLabel1 = new MirrorLabel();
-                            SetLabelCommonProperties(mirrorLabel1, borderStyle);
-                            LoadLabelMirrorSection(panel, mirrorLabel1, cmsMenu, true);                            
-                            panel.Name = "Mirror" + panel.Name;
-                            groupPanel.Controls.Add(mirrorLabel1);
+                            sectionLabel.ContextMenuStrip = cmsMenu;                           
+                            MirrorLabel mirrorTextLabel = new MirrorLabel();
+                            SetLabelCommonProperties(mirrorTextLabel, borderStyle);
+                            LoadLabelMirrorSection(sectionLabel, mirrorTextLabel, cmsMenu, true);                            
+                            sectionLabel.Name = "Mirror" + sectionLabel.Name;
+                            groupPanel.Controls.Add(mirrorTextLabel);
                             break;
                         case (int)Enum_SectionEffect.PlainText:
-                            panel.ContextMenuStrip = cmsMenu;
+                            sectionLabel.ContextMenuStrip = cmsMenu;
                             break;
                     }
 
-                    groupPanel.Controls.Add(panel);
+                    groupPanel.Controls.Add(sectionLabel);
                     sectionIndex++;
                 }
 
@@ -206,7 +206,7 @@ namespace SollaDex
         /// Splits the label into two half-height labels stacked one above the other. The mirror
         /// copies the text and colour of the original.
         /// </summary>
-        public static void LoadLabelMirrorSection(Label label, Label mirrorLabel, ContextMenuStrip cmsMenu, bool mirrorcharacter)
+        public static void LoadLabelMirrorSection(Label label, Label mirrorLabel, ContextMenuStrip cmsMenu, bool swapHalves)
         {
             mirrorLabel.Name = label.Name;
             mirrorLabel.Width = label.Width;
@@ -224,11 +224,11 @@ namespace SollaDex
 
             // When the flag is true, the two halves swap positions, so the original sits below its
             // mirror.
-            if (mirrorcharacter)
+            if (swapHalves)
             {
-                int textLeft = label.Top;
+                int labelTop = label.Top;
                 label.Top = mirrorLabel.Top;
-                mirrorLabel.Top = textLeft;
+                mirrorLabel.Top = labelTop;
             }  
         }
 
@@ -869,13 +869,13 @@ namespace SollaDex
 
             // White strips of the given width are drawn on the left and right inner edges of the
             // rectangle.
-            Rectangle epr = new Rectangle(rectangle.X, rectangle.Y, width, rectangle.Height);
-            g.DrawRectangle(p, epr);
-            g.FillRectangle(brush, epr);
+            Rectangle leftStrip = new Rectangle(rectangle.X, rectangle.Y, width, rectangle.Height);
+            g.DrawRectangle(p, leftStrip);
+            g.FillRectangle(brush, leftStrip);
 
-            Rectangle epr1 = new Rectangle(rectangle.X + rectangle.Width - width, rectangle.Y, width, rectangle.Height);
-            g.DrawRectangle(p, epr1);
-            g.FillRectangle(brush, epr1);
+            Rectangle rightStrip = new Rectangle(rectangle.X + rectangle.Width - width, rectangle.Y, width, rectangle.Height);
+            g.DrawRectangle(p, rightStrip);
+            g.FillRectangle(brush, rightStrip);
             p.Dispose();
             brush.Dispose();
 
@@ -959,16 +959,16 @@ namespace SollaDex
             int y = r.Y + r.Height / 2 - (int)(size.Height/2);
             
 
-            Font fotomac = new Font("Helvetica LT Condensed", f.Size, FontStyle.Bold);
+            Font condensedFont = new Font("Helvetica LT Condensed", f.Size, FontStyle.Bold);
             
             // This is drawn twice: first in the condensed font in the section colour, then in the
             // given font in black at the same point.
             Brush brush = new SolidBrush(color);
-            g.DrawString(str, fotomac, brush, x, y, sf);
+            g.DrawString(str, condensedFont, brush, x, y, sf);
 
             
             g.DrawString(str, f, Brushes.Black, x, y, sf);
-            fotomac.Dispose();
+            condensedFont.Dispose();
             brush.Dispose();
                     
             g.Restore(state);        
@@ -1073,14 +1073,14 @@ namespace SollaDex
 
             g.TranslateTransform(x, y);
             g.RotateTransform(270f);
-            Font fotomac = new Font("Helvetica LT Condensed", f.Size, FontStyle.Bold);
+            Font condensedFont = new Font("Helvetica LT Condensed", f.Size, FontStyle.Bold);
             // The colour pass in the condensed face is drawn first, and the black pass in the
             // given font is overprinted on top. The order of the two calls decides which one is
             // visible.
             Brush brush = new SolidBrush(color);
-            g.DrawString(str, fotomac, brush, 0, 0);
+            g.DrawString(str, condensedFont, brush, 0, 0);
             g.DrawString(str, f, Brushes.Black, 0, 0);
-            fotomac.Dispose();
+            condensedFont.Dispose();
             brush.Dispose();
             g.Restore(state);
 
@@ -1169,14 +1169,14 @@ namespace SollaDex
             sf.Alignment = alignment;
             g.TranslateTransform(centerXpos, centerYpos );
             g.RotateTransform(180f);
-            Font fotomac = new Font("Helvetica LT Condensed", f.Size, FontStyle.Bold);
+            Font condensedFont = new Font("Helvetica LT Condensed", f.Size, FontStyle.Bold);
             // The colour pass comes first and the black pass is drawn over it. The y offset moves
             // the text down by half the rectangle height less half the text height, measured in
             // the rotated space.
             Brush brush = new SolidBrush(color);
-            g.DrawString(str, fotomac, brush, 0, (r.Height / 2 - (int)h.Height/2), sf);
+            g.DrawString(str, condensedFont, brush, 0, (r.Height / 2 - (int)h.Height/2), sf);
             g.DrawString(str, f, Brushes.Black, 0, (r.Height / 2 - (int)h.Height/2), sf);
-            fotomac.Dispose();
+            condensedFont.Dispose();
             brush.Dispose();
             g.Restore(state);               
         }

@@ -476,12 +476,12 @@ namespace SollaDex
             for (int i = 0; i < maxIndex; i++)
             {
                 int targetColumnCount = 0;
-                int padCharacters = this.minCharacters + this.minPadCharacters;
+                int seriesCharacters = this.minCharacters + this.minPadCharacters;
                 {
                     targetColumnCount = this.columnCount;
-                    if (this.columnCount > padCharacters)
+                    if (this.columnCount > seriesCharacters)
                     {
-                        targetColumnCount = padCharacters;
+                        targetColumnCount = seriesCharacters;
                     }
                 }
 
@@ -491,13 +491,13 @@ namespace SollaDex
                     // Column j of each row receives character j of the formatted value. With left
                     // padding "AB" and 3 digits, 7 becomes "AB007", so columns 0..4 get A, B, 0,
                     // 0, 7.
-                    DataRow[] dz = labelData.Select(String.Format("LabelIndex='{0}' and SectionId='{1}' and ColumnIndex='{2}'", i, targetSection, j));
-                    if (dz.Length > 0)
+                    DataRow[] labelColumns = labelData.Select(String.Format("LabelIndex='{0}' and SectionId='{1}' and ColumnIndex='{2}'", i, targetSection, j));
+                    if (labelColumns.Length > 0)
                     {
                         // targetColumnCount is never more than minCharacters + minPadCharacters,
                         // which is the formatted length when the number fits in minCharacters
                         // digits. A value with more digits than that is only cut off, not refused.
-                        dz[0]["Text"] = Convert.ToString(dr[0]).Substring(j, 1);
+                        labelColumns[0]["Text"] = Convert.ToString(dr[0]).Substring(j, 1);
                     }
                 }
                 pbData.Value++;

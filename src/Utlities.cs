@@ -351,7 +351,7 @@ namespace SollaDex
             }
             else
             {
-                return new Font(new FontFamily("Microsoft Sans Serif"), float.Parse("8"), FontStyle.Regular);
+                return new Font(new FontFamily("Microsoft Sans Serif"), 8f, FontStyle.Regular);
             }
         }
         /// <summary>
@@ -854,10 +854,10 @@ namespace SollaDex
             Pen p = new Pen(Color.White, .1f);
             // The box is centred horizontally. Integer division means odd widths round toward the
             // left.
-            g.DrawRectangle(p, (float)(rectangle.X + rectangle.Width / 2 - width / 2), top, width, height);
+            g.DrawRectangle(p, rectangle.X + rectangle.Width / 2 - width / 2, top, width, height);
 
             Brush brush = new SolidBrush(Color.White);
-            g.FillRectangle(brush, (float)(rectangle.X + rectangle.Width / 2 - width / 2), top, width, height);
+            g.FillRectangle(brush, rectangle.X + rectangle.Width / 2 - width / 2, top, width, height);
             p.Dispose();
             brush.Dispose();
 
@@ -1144,7 +1144,6 @@ namespace SollaDex
                 }
 
                 Font boldFont = new Font(f.FontFamily.Name, f.Size, f.Style | FontStyle.Bold);
-                SizeF h = g.MeasureString(highlightText, boldFont);                
                 g.DrawString(highlightText, boldFont, new SolidBrush(color), xpos, ypos, sf);
             }
 
@@ -1357,8 +1356,7 @@ namespace SollaDex
 
         public static Image GetTransformedImage(Image resizedImage, float brightness, float contrast, float saturation, float gamma)
         {
-            Bitmap output = null;
-            output = new Bitmap(resizedImage.Width, resizedImage.Height);
+            Bitmap output = new Bitmap(resizedImage.Width, resizedImage.Height);
             Rectangle destination = new Rectangle(0, 0, resizedImage.Width, resizedImage.Height);
             System.Drawing.Imaging.ImageAttributes cimgattr = new System.Drawing.Imaging.ImageAttributes();
             cimgattr.SetColorMatrix(CreateColorMatrix(brightness, contrast, saturation));

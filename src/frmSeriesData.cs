@@ -234,7 +234,6 @@ namespace SollaDex
         {
             // this function is called once the form loads. This function will set the padcharacter order 
             // once it reach the pnlPadCharacters.Controls.Count this will stop cause pnlPadCharacters only has 8 child controls
-            int InsertAt = 0;
             for (int i = 0; i < 8; i++)
             {
                 // Designer adds the boxes in the order 8,1,2,7,3,6,4,5, so child index does not
@@ -242,8 +241,7 @@ namespace SollaDex
                 // is txtPC8, which EnablePaddingCharacters, ShowPreview and the focus hop in
                 // txtPC1_KeyPress all rely on.
                 Control ctrl = this.pnlPadCharacters.Controls.Find(String.Concat("txtPC", i + 1), false)[0];
-                this.pnlPadCharacters.Controls.SetChildIndex(ctrl, InsertAt);
-                InsertAt++;
+                this.pnlPadCharacters.Controls.SetChildIndex(ctrl, i);
             }
         }
 
@@ -475,14 +473,11 @@ namespace SollaDex
             pbData.Value = 0;
             for (int i = 0; i < maxIndex; i++)
             {
-                int targetColumnCount = 0;
                 int seriesCharacters = this.minCharacters + this.minPadCharacters;
+                int targetColumnCount = this.columnCount;
+                if (this.columnCount > seriesCharacters)
                 {
-                    targetColumnCount = this.columnCount;
-                    if (this.columnCount > seriesCharacters)
-                    {
-                        targetColumnCount = seriesCharacters;
-                    }
+                    targetColumnCount = seriesCharacters;
                 }
 
                 DataRow dr = seriesData.Rows[i];

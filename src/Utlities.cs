@@ -1051,7 +1051,7 @@ namespace SollaDex
 
             g.TranslateTransform(x, y);             
             // After the rotation, text drawn at (0,0) runs from bottom to top.
-            g.RotateTransform(270f);
+            g.RotateTransform(ANGLE_270);
             g.DrawString(str, f, new SolidBrush(color), 0, 0);
             g.Restore(state);
 
@@ -1072,7 +1072,7 @@ namespace SollaDex
             int y = tr.Y + tr.Height / 2 + (int)(h.Width/2);
 
             g.TranslateTransform(x, y);
-            g.RotateTransform(270f);
+            g.RotateTransform(ANGLE_270);
             Font condensedFont = new Font("Helvetica LT Condensed", f.Size, FontStyle.Bold);
             // The colour pass in the condensed face is drawn first, and the black pass in the
             // given font is overprinted on top. The order of the two calls decides which one is
@@ -1125,7 +1125,7 @@ namespace SollaDex
             g.TranslateTransform(centerXpos, centerYpos);             
             // Rotating 180 degrees about the centre turns the text upside down, which is what
             // gives the mirrored effect.
-            g.RotateTransform(180f);
+            g.RotateTransform(ANGLE_180);
 
             if (heighlight)
             {
@@ -1167,7 +1167,7 @@ namespace SollaDex
             StringFormat sf = new StringFormat();
             sf.Alignment = alignment;
             g.TranslateTransform(centerXpos, centerYpos );
-            g.RotateTransform(180f);
+            g.RotateTransform(ANGLE_180);
             Font condensedFont = new Font("Helvetica LT Condensed", f.Size, FontStyle.Bold);
             // The colour pass comes first and the black pass is drawn over it. The y offset moves
             // the text down by half the rectangle height less half the text height, measured in

@@ -14,11 +14,9 @@ namespace SollaDex
     {
         #region Member Variables
 
-        // page 1
         private int startAt; // starting number as int
         private int endAt;   // ending number as int
-                
-        // page 2
+
         private int minPadCharacters = 2;  // default required characters as int
         private int minCharacters = 3;     // default required characters as int
         private int stepAmount = 1;        // default step amount as int
@@ -193,7 +191,7 @@ namespace SollaDex
             this.cbPadNumbers.Checked = this.padding;
             this.SetMaxLength();
             this.cmbPadPosition.DataSource = Utlities.PADDING_POSITION;
-            this.cmbPadPosition.SelectedIndex = 0;
+            this.cmbPadPosition.SelectedIndex = Utlities.DEFAULT_PADDING_POSITION_INDEX;
             this.SetPadCharaterChailds();
             this.EnablePaddingCharacters();
             this.ShowPreview();
@@ -301,7 +299,7 @@ namespace SollaDex
             // CompareTo returns 1 when step is greater than the span, so a step larger than end
             // minus start is refused. A step equal to the span yields just the start and end
             // values.
-            if (this.stepAmount.CompareTo(this.endAt - this.startAt).Equals(1))
+            if (this.stepAmount.CompareTo(this.endAt - this.startAt).Equals((int)CompareResult.Greater))
             {
                 // error step amount > than end at - start at
                 this.epMessage.SetError(this.txtStepAmount, MessageManager.SERIESDATA_STEPAMOUNT_GREATER);
@@ -396,12 +394,12 @@ namespace SollaDex
             }
             if (this.columnCount.Equals(0))
             {
-                MessageBox.Show(MessageManager.SERIESDATA_LABEL_EMPTY, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(MessageManager.SERIESDATA_LABEL_EMPTY, Utlities.MESSAGE_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 result = false;
             }
             else if (this.columnCount < (this.minCharacters + this.minPadCharacters))
             {
-                DialogResult dr = MessageBox.Show(MessageManager.SERIESDATA_LABEL_CHRACTER_EXCEDED, "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                DialogResult dr = MessageBox.Show(MessageManager.SERIESDATA_LABEL_CHRACTER_EXCEDED, Utlities.MESSAGE_CONFIRMATION, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 
                 switch (dr)
                 {
@@ -424,12 +422,12 @@ namespace SollaDex
             DataTable seriesData = Master.SeriesData; // get the series data table
             int maxIndex = seriesData.Rows.Count;
             int maxLines = maxIndex;
-            // adjust record to complete rows of 5
-            if (maxIndex % 5 > 0)
+            // adjust record to complete pages of PAGE_SIZE rows
+            if (maxIndex % Utlities.PAGE_SIZE > 0)
             {
-                // Rounds the row count up to a multiple of 5. For example, 12 series values give
-                // 15 label rows, with rows 12..14 keeping the column defaults only.
-                maxLines += 5 - maxIndex % 5;
+                // Rounds the row count up to a multiple of PAGE_SIZE (5). For example, 12 series
+                // values give 15 label rows, with rows 12..14 keeping the column defaults only.
+                maxLines += Utlities.PAGE_SIZE - maxIndex % Utlities.PAGE_SIZE;
             }
 
             pbData.Maximum = maxLines;

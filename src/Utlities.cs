@@ -889,11 +889,11 @@ namespace SollaDex
             g.DrawLine(pen, PageSetup.LeftOffset, r.Y, PageSetup.LeftOffset + GetFirstSectionWidth(), r.Y);
             pen.Dispose();
         }
-        public static void FillRectangle(Graphics g, Rectangle r, Color color, bool stripped, int angle)
+        public static void FillRectangle(Graphics g, Rectangle r, Color color, bool striped, int angle)
         {
             Brush brush = new SolidBrush(color);
 
-            if (stripped)
+            if (striped)
             {
                 Color stripedcolor = Color.White;
                 // The stripe colour is white unless the fill is already white, in which case black
